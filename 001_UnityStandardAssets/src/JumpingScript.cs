@@ -1,6 +1,4 @@
 using UnityEngine;
-using tutorialmenu.Scripts;
-using KGFUtils.Settings;
 
 /// <summary>
 /// Starts a jump on space release or on the shared button flag, then resets to the height recorded
