@@ -55,9 +55,18 @@ namespace UnityEngine
         public Vector2 velocity;
     }
 
+    /// <summary>The level's ground is not here: the controller stands on flat ground at the height it first moved from.</summary>
     public class CharacterController : Collider
     {
-        public void Move(Vector3 motion) { transform.position = transform.position + motion; }
+        float? ground;
+
+        public void Move(Vector3 motion)
+        {
+            Vector3 p = transform.position + motion;
+            ground = ground ?? transform.position.y;
+            p.y = System.Math.Max(p.y, ground.Value);
+            transform.position = p;
+        }
     }
 
     public static class Physics
@@ -94,7 +103,7 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Host.Record("PlayClipAtPoint " + clip.name + " " + position); }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Host.Record("PlayClipAtPoint " + clip.name); }
     }
 
     public class ParticleSystem : Component
