@@ -6,27 +6,33 @@ using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
     const float Frame = 1 / 30f;
 
-    static void Main()
+    static Program()
     {
         Host.SceneLoaded += scene => Console.WriteLine(Scenes.Build(scene) ? "scene " + scene : "scene " + scene + " is up (nothing to build here)");
+    }
+
+    static void Main()
+    {
         Application.LoadLevel("Loading");
         Host.Step(0);
         Report();
         string line;
         while ((line = Console.ReadLine()) != null)
         {
-            try { Apply(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
+            try { Apply(line); }
             catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) { Console.WriteLine("unknown line: " + line); }
             Report();
         }
     }
 
-    static void Apply(string[] words)
+    /// <summary>Applies one line of the player's input to the next frames; an unknown line throws.</summary>
+    public static void Apply(string line)
     {
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         switch (words[0])
         {
             case "wait": Frames((int)Math.Round(Number(words[1]) / Frame)); break;

@@ -139,9 +139,10 @@ public static class Scenes
 
     static T Blank<T>(string name) where T : Object, new() { return new T { name = name }; }
 
-    static MenuButtons Button(string name, GameObject parent, float x, float y)
+    /// <summary>A button of the menus or the HUD, at (x, y, 200, 80) on the screen.</summary>
+    public static MenuButtons Button(string name, GameObject parent, float x, float y)
     {
-        var button = Make(name, parent.transform);
+        var button = Make(name, parent != null ? parent.transform : null);
         var texture = button.AddComponent<GUITexture>();
         texture.texture = Blank<Texture>(name);
         texture.pixelInset = new Rect(x, y, 200, 80);

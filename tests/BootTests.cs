@@ -9,14 +9,13 @@ public class BootTests : GameTest
     {
         PlayerPrefs.SetInt("Menu", 1);
         Time.timeScale = 0;
-        Host.Build(() => new GameObject("Loading").AddComponent<LoadingScript>());
-        Play(7.9f);
+        Do("load Loading", "wait 7.8");
         Assert.True(Advertisement.IsReady());
         Assert.True(HZVideoAd.isAvailable() && HZInterstitialAd.isAvailable());
         Assert.Equal(0, PlayerPrefs.GetInt("Menu"));
         Assert.Equal(1, Time.timeScale);
         Assert.DoesNotContain("LoadLevel Level", Host.Records);
-        Play(0.2f);
+        Do("wait 0.3");
         Assert.Contains("LoadLevel Level", Host.Records);
         Assert.Equal("Level", Application.loadedLevelName);
     }
