@@ -11,8 +11,8 @@ public class GUIText_Score : MonoBehaviour
 	
 	}
 	/// <summary>
-	/// WhichLevel 0 leaves the texture as set. Scores 1–99 get OneStar, while 0 or 100 and above
-	/// keep the default texture.
+	/// WhichLevel 0 leaves the texture as set. Scores 1–9 get OneStar and 10–99 TwoStar, while 0 or 100
+	/// and above keep the default texture.
 	/// </summary>
 	void Start ()
 	{
@@ -26,7 +26,7 @@ public class GUIText_Score : MonoBehaviour
         }
         else if (CoinCollection.HowMuchScore >= 10 && CoinCollection.HowMuchScore < 100)
         {
-            GetComponent<GUITexture>().texture = OneStar;
+            GetComponent<GUITexture>().texture = TwoStar;
         }
     }
 	

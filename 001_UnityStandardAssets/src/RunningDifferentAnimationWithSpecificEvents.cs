@@ -7,7 +7,7 @@ public class RunningDifferentAnimationWithSpecificEvents : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-
+		animation = GetComponent<Animation> ();
 	}
 	
 
@@ -37,6 +37,7 @@ public class RunningDifferentAnimationWithSpecificEvents : MonoBehaviour {
 						
 						
 		}
+		animation.Play (anim);
 				}
 
 }
