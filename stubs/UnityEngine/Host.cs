@@ -85,7 +85,8 @@ namespace UnityEngine
         {
             foreach (var b in behaviours.ToList())
             {
-                if (b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy || b.started != (message != "Start")) continue;
+                if (b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy) continue;
+                if (message == "Start" ? b.started : !b.started) continue;
                 b.started = true;
                 b.Send(message);
             }
