@@ -92,7 +92,7 @@ public static class Program
         foreach (var record in Host.Records.GroupBy(r => r))
             Console.WriteLine("  " + record.Key + (record.Count() > 1 ? " (x" + record.Count() + ")" : ""));
         Host.Records.Clear();
-        string goat = Scenes.Goat != null && Application.loadedLevelName == "Level" ? Scenes.Goat.transform.position.ToString() : "-";
+        string goat = Scenes.Goat != null ? Scenes.Goat.transform.position.ToString() : "-";
         Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "[{0}] score {1} health {2} goat {3} time scale {4}",
             Application.loadedLevelName, CoinCollection.HowMuchScore, HealthScript.LookHp, goat, Time.timeScale));
     }
