@@ -36,14 +36,16 @@ public class AdTests : GameTest
     [Fact]
     public void AdmobDisplaysOneInterstitialAndTheMenuOnlyOneAsksForNoneInPlay()
     {
-        string[] Plugin<T>(int menu) where T : MonoBehaviour
+        string[] Plugin<T>(int menu, int later = -1) where T : MonoBehaviour
         {
             Host.Reset();
             PlayerPrefs.SetInt("Menu", menu);
             Host.Build(() => new GameObject("Admob").AddComponent<T>());
+            if (later >= 0) PlayerPrefs.SetInt("Menu", later);
             Do("wait 1");
-            return Host.Records.Where(r => r.StartsWith("com.example.googleplayplugin.playads")).ToArray();
+            return Host.Records.Where(r => r.StartsWith("com.example.googleplayplugin.playads") || r.StartsWith("Exception")).ToArray();
         }
+        Assert.Empty(Plugin<AdmobInterstitial>(1, 0));
         Assert.Single(Plugin<AdmobInterstital>(1), r => r.EndsWith("displayInterstitial"));
         Assert.Single(Plugin<AdmobInterstitial>(0), r => r.EndsWith("displayInterstitial"));
         Assert.Empty(Plugin<AdmobInterstitial>(1));

@@ -27,6 +27,7 @@ public class ControlTests : GameTest
             var camera = new GameObject("Main Camera");
             camera.tag = "MainCamera";
             camera.AddComponent<Camera>();
+            camera.transform.eulerAngles = new Vector3(0, 90, 0);
             dpad = new GameObject("Dpad").AddComponent<Dpad>();
             dpad.DpadAxis = new[] { Axis("Left", -1, 0), Axis("Right", 1, 100) };
             mover = new GameObject("Mover").AddComponent<FourWayController>().transform;
@@ -39,7 +40,7 @@ public class ControlTests : GameTest
         Assert.Equal(1, CnInputManager.GetAxis("Horizontal"));
         Host.Axes["Vertical"] = 0.3f;
         Do("wait 1");
-        Near(new Vector3(1, 0, 0), mover.position, 0.01f);
+        Near(new Vector3(0, 0, -1), mover.position, 0.01f);
         Assert.Equal(15, origin.eulerAngles.y, 2);
         dpad.OnPointerUp(new PointerEventData { pointerId = 1 });
         Assert.Equal(0, CnInputManager.GetAxis("Horizontal"));

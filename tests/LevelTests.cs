@@ -23,6 +23,9 @@ public class LevelTests : GameTest
         foreach (var on in new[] { "HUD", "HealthBar", "Score" }) Assert.NotNull(GameObject.Find(on));
         Near(new Vector3(328.9f, 0.9f, 234.9f), Goat.position, 0.001f);
         Near(new Vector3(328.9f, -0.08f, 234.9f), GameObject.Find("MultipurposeCameraRig").transform.position, 0.01f);
+        PlayerPrefs.SetInt("LevelSelected", 5);
+        OpenLevel(1);
+        Assert.True(GameObject.Find("MultipurposeCameraRig").transform.position.y < Goat.position.y - 0.5f);
 
         Do("key Escape");
         Assert.Contains("LoadLevel SelectLevel", Host.Records);
@@ -69,7 +72,7 @@ public class LevelTests : GameTest
     }
 
     [Fact]
-    public void LockOnKeepsTheStrictlyNearerEnemyAndAnyLeavingEnemyClearsIt()
+    public void LockOnKeepsTheStrictlyNearerEnemyUntilItLeaves()
     {
         OpenLevel(1);
         Transform enemy1 = GameObject.Find("Enemy1").transform, enemy2 = GameObject.Find("Enemy2").transform;
@@ -81,6 +84,8 @@ public class LevelTests : GameTest
         Do("hit Enemy2", "hit Enemy1");
         Assert.Same(enemy2, EnemyLockOn.NearestEnemy);
         Scenes.Goat.SendMessage("OnTriggerExit", enemy1.GetComponent<Collider>());
+        Assert.Same(enemy2, EnemyLockOn.NearestEnemy);
+        Scenes.Goat.SendMessage("OnTriggerExit", enemy2.GetComponent<Collider>());
         Assert.Null(EnemyLockOn.NearestEnemy);
     }
 
@@ -114,9 +119,9 @@ public class LevelTests : GameTest
         Do("wait 0.3");
         Assert.Equal(ground, Goat.position.y, 3);
 
-        Do("touch 100 100", "wait 0.5");
+        Do("touch 100 100");
         Assert.False(JumpingScript.jump);
-        Do("touch 800 80", "wait 0.1");
+        Do("touch 800 80", "wait 0.3");
         Assert.True(GoatAnimation.IsPlaying("GoatJumpAnimation"));
         Assert.True(JumpingScript.jump);
         Do("wait 1");

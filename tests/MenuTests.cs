@@ -110,6 +110,10 @@ public class MenuTests : GameTest
         Assert.False(music.isPlaying);
         Do("touch 20 20");
         Assert.True(music.isPlaying);
+        Do("click 150 520");
+        OpenLevel(0);
+        var play = GameObject.Find("Play").GetComponent<MenuButtons>();
+        Assert.NotSame(play.ClickTexture, play.guiTexture.texture);
     }
 
     [Fact]
@@ -133,6 +137,10 @@ public class MenuTests : GameTest
         Assert.All(hud, name => Assert.NotNull(GameObject.Find(name)));
         Assert.Equal(1, Time.timeScale);
         Assert.True(music.isPlaying);
+        Do("touch 850 550", "click 450 360");
+        Assert.False(pauseMenu.activeSelf);
+        Assert.All(hud, name => Assert.NotNull(GameObject.Find(name)));
+        Assert.Equal(1, Time.timeScale);
         Do("touch 850 550", "click 450 240");
         Assert.Equal(1, Time.timeScale);
         Assert.Contains("LoadLevel Level", Host.Records);
@@ -148,6 +156,8 @@ public class MenuTests : GameTest
         Do("touch 20 20");
         Assert.Equal(0, Time.timeScale);
         Assert.True(score.activeSelf);
+        Do("touch 20 20");
+        Assert.Equal(1, Time.timeScale);
 
         PlayerPrefs.SetString("RestartLevelName", "Stage3");
         Button("NextLevel", 200, b => b.NextLevelButton = true);
@@ -158,5 +168,13 @@ public class MenuTests : GameTest
         Button("NextLevel", 200, b => b.NextLevelButton = true);
         Do("click 100 240");
         Assert.Equal(3, PlayerPrefs.GetInt("b_Value"));
+
+        var steering = Button("Steering", 300, b => b.SteeringAndButtonButton = true);
+        Host.MousePosition = new Vector3(100, 340);
+        Host.Held.Add("Mouse0");
+        Do("wait 0.07");
+        Host.Held.Remove("Mouse0");
+        Do("wait 0.07");
+        Assert.Same(steering.ClickTexture, steering.guiTexture.texture);
     }
 }

@@ -40,8 +40,8 @@ public class EnemyLockOn : MonoBehaviour
 
     void OnTriggerExit(Collider col)
     {
-        // Any enemy leaving clears the lock, whichever one is locked.
-        if (col.gameObject.tag == "enemy")
+        // Only the locked enemy leaving clears the lock.
+        if (col.gameObject.tag == "enemy" && col.transform == NearestEnemy)
         {
             NearestEnemy = null;
         }

@@ -39,6 +39,9 @@ public class JumpingScript : MonoBehaviour
 		if(Input.GetKeyUp(KeyCode.Space)||JumpScript.JumpButtonIsPressed == true)
 		{
 			GoatAnimationGameObject.animation.CrossFade("GoatJumpAnimation");
+			// A new jump drops what the last one still has queued, so none of it cuts this one short.
+			CancelInvoke();
+			Down = false;
 			JumpAnimationIsPlaying = true;
 			// 0.62 seconds after the crossfade starts, JumpAnimationIsPlaying is cleared,
 			// independent of the vertical timers.

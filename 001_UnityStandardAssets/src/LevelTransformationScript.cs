@@ -155,7 +155,7 @@ public class LevelTransformationScript : MonoBehaviour {
 					else if(PlayerPrefs.GetInt("LevelSelected")==5)
 					{
 						Vector3 TempGoatVector = new Vector3(147.5f, 0.9f, 268.58f);  
-						Vector3 TempGoatCameraVector = new Vector3(147.5f ,0.9f, 268.58f);  
+						Vector3 TempGoatCameraVector = new Vector3(147.5f ,-0.10f, 268.58f);  
 						Goat.transform.position=TempGoatVector; 
 						GoatCamera.transform.position=TempGoatCameraVector; 
 					}

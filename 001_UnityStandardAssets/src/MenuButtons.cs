@@ -60,7 +60,10 @@ public class MenuButtons : MonoBehaviour {
 			} 
 			else if(Music1==false)
 			{
-				gameObject.GetComponent<GUITexture>().texture= ClickTexture; 
+				if(MusicOnOffButton==true)
+				{
+					gameObject.GetComponent<GUITexture>().texture= ClickTexture; 
+				}
 				MusicObj.audio.Stop(); 
 			}
 		}
@@ -136,7 +139,7 @@ public class MenuButtons : MonoBehaviour {
 		}
 		if(SteeringAndButtonButton==true)
 		{
-			if (Input.GetMouseButton(0)&&guiTexture.HitTest(Input.mousePosition))
+			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{ 
 					if((gameObject.GetComponent<GUITexture>().texture==DefaultTexture))
 					{
@@ -154,7 +157,7 @@ public class MenuButtons : MonoBehaviour {
 		}
 		if(GameLinkButton==true)
 		{
-			if (Input.GetMouseButton(0)&&guiTexture.HitTest(Input.mousePosition))
+			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{ 
 				if((gameObject.name=="Tank Assassin"))
 				{
@@ -211,7 +214,7 @@ public class MenuButtons : MonoBehaviour {
 		}
 		if(RateUsButton ==true)
 		{
-			if (Input.GetMouseButton(0)&&guiTexture.HitTest(Input.mousePosition))
+			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{  
 				ChaneOpacity(gameObject.GetComponent<GUITexture>());
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.goat.rampage");
@@ -221,9 +224,8 @@ public class MenuButtons : MonoBehaviour {
 		{
 			if (Input.GetMouseButton(0)&&guiTexture.HitTest(Input.mousePosition))
 			{ 
-				// This script's own paused flag is separate from the pause button's instance, so
-				// it can be out of step with the real timeScale.
-				if(paused==false)
+				// Each button has its own paused flag, so the pause state is read from timeScale.
+				if(Time.timeScale>0)
 				{ 
 					PauseChangeTextureResumeButtonPressed.GetComponent<GUITexture>().texture=PauseTexture; 
 					PauseMenu.SetActive(true); 
@@ -279,7 +281,7 @@ public class MenuButtons : MonoBehaviour {
 				{
 						if (guiTexture.HitTest (t.position)&& t.phase == TouchPhase.Began) 
 						{ 
-								if(paused ==false) 
+								if(Time.timeScale>0) 
 								{   
  										// Unity Ads are tried first, then a Heyzap video, then a
  										// Heyzap interstitial; at most one is shown.
@@ -297,9 +299,7 @@ public class MenuButtons : MonoBehaviour {
 									print("Pause");  
 										gameObject.GetComponent<GUITexture>().texture=ClickTexture; 
 										PauseMenu.SetActive(true);  
-										// In "Tutorial" the controls stay visible, and the pause
-										// menu stays open with time still running after the second
-										// tap.
+										// In "Tutorial" the controls stay visible.
 										if(Application.loadedLevelName!="Tutorial")
 										{
 												if(ControlForPause!=null)
@@ -371,9 +371,9 @@ public class MenuButtons : MonoBehaviour {
 											{
 										ScoreForPause.gameObject.SetActive(true); 
 											}
-											paused=togglePause();
-											PauseMenu.SetActive(false);
 										}
+										paused=togglePause();
+										PauseMenu.SetActive(false);
 		 						}
 						}
 				}

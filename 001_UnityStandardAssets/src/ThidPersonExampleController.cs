@@ -129,7 +129,8 @@ public class ThidPersonExampleController : MonoBehaviour
 						}
 						GoatAnimationGameObject.animation.Play ("death");
 						GoatAnimationGameObject.animation ["death"].speed = 1.3f;
-						Invoke ("GoatCollidedWithCarFalse", 1f);
+						if (!IsInvoking ("GoatCollidedWithCarFalse"))
+								Invoke ("GoatCollidedWithCarFalse", 1f);
 
 				}
 

@@ -27,8 +27,8 @@ public class AdmobInterstitial : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){		
-		// Checked every frame because jo is only created when Menu was zero during Awake.
-		if(PlayerPrefs.GetInt("Menu")==0)
+		// jo is only created when Menu was zero during an Awake, so Menu turning zero later finds none.
+		if(PlayerPrefs.GetInt("Menu")==0&&jo!=null)
 		{
 			if(jo.Call<bool>("isInterstitialLoaded") && bol_){
 				// Cleared first so the interstitial is displayed at most once while loading is

@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-        static readonly List<(float due, Object owner, Action action)> timers = new List<(float, Object, Action)>();
+        internal static readonly List<(float due, Object owner, Action action, string name)> timers = new List<(float, Object, Action, string)>();
         static bool building;
         internal static string requested;
 
@@ -92,7 +92,13 @@ namespace UnityEngine
             }
         }
 
-        internal static void After(float seconds, Object owner, Action action) { timers.Add((Time.time + seconds, owner, action)); }
+        internal static void After(float seconds, Object owner, Action action, string name = null) { timers.Add((Time.time + seconds, owner, action, name)); }
+
+        /// <summary>The owner's pending Invokes of that name, or of any name when it is null; a delayed Destroy is none.</summary>
+        internal static List<(float due, Object owner, Action action, string name)> Invokes(Object owner, string name)
+        {
+            return timers.Where(t => t.owner == owner && t.name != null && (name == null || t.name == name)).ToList();
+        }
 
         internal static void Destroy(Object obj, float t)
         {

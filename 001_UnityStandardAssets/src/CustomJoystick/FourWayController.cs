@@ -57,7 +57,7 @@ namespace CustomJoystick
                 }
             }
             
-            Vector3 forward = _mainCameraTransform.InverseTransformDirection(movementDir);
+            Vector3 forward = _mainCameraTransform.TransformDirection(movementDir);
             // Dropping y and normalizing keeps the speed at one unit per second whatever the
             // camera pitch; a straight-vertical result normalizes to zero and nothing moves.
             forward.y = 0;
