@@ -26,11 +26,10 @@ public class EnemyLockOn : MonoBehaviour
             else
             {
                 print("TargetLocked");
-                // NearstEnemyDistance is the distance to the entering enemy. It replaces the lock
-                // only if it is strictly closer.
-                float NearstEnemyDistance = Vector3.Distance(transform.position, col.transform.position);
-                float EnemyDistance = Vector3.Distance(transform.position, NearestEnemy.position);
-                if (NearstEnemyDistance < EnemyDistance)
+                // The entering enemy replaces the lock only if it is strictly closer.
+                float EnteringEnemyDistance = Vector3.Distance(transform.position, col.transform.position);
+                float NearestEnemyDistance = Vector3.Distance(transform.position, NearestEnemy.position);
+                if (EnteringEnemyDistance < NearestEnemyDistance)
                 {
                     NearestEnemy = col.transform;
                 }

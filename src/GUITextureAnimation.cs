@@ -4,12 +4,12 @@ public class GUITextureAnimation : MonoBehaviour
 {
     private bool RunUpdate = true;
     private bool ChangeColor;
-    int i;
+    int ColorChanges;
 
     float HowMuchTimePassed;
 	void Start()
 	{
-	    i = 0;
+	    ColorChanges = 0;
 	}
 
 	/// <summary>
@@ -30,7 +30,7 @@ public class GUITextureAnimation : MonoBehaviour
 
     void ColorMethod()
     {
-        i++;
+        ColorChanges++;
         if (!ChangeColor)
         {
             transform.gameObject.GetComponent<GUIText>().color = Color.blue;
@@ -48,7 +48,7 @@ public class GUITextureAnimation : MonoBehaviour
     void Deactivate()
     {
         transform.gameObject.SetActive(false);
-        i = 0;
+        ColorChanges = 0;
     }
     
 

@@ -5,12 +5,12 @@ public class GoatAttack : MonoBehaviour
     public Transform GoatAnimationGameObject;
 
     public static bool GoatAttackAnimation = false;
-    public static bool GoatAttackedtheLookOnTarget;
+    public static bool GoatAttackedTheLockOnTarget;
     // Use this for initialization
 	void Start ()
 	{
         GoatAttackAnimation = false;
-        GoatAttackedtheLookOnTarget = false;
+        GoatAttackedTheLockOnTarget = false;
 
 
 	}
@@ -32,7 +32,7 @@ public class GoatAttack : MonoBehaviour
             if (ThidPersonExampleController.MovingTowardsTheLockOnTarget)
             {
                 EnemyLockOn.NearestEnemy = null;
-                GoatAttackedtheLookOnTarget = true;
+                GoatAttackedTheLockOnTarget = true;
             }
             GoatAttackAnimation = true;
             GoatAnimationGameObject.animation.Play("ramAttack");
@@ -45,7 +45,7 @@ public class GoatAttack : MonoBehaviour
     }
     void GoatAttackComplete()
     {
-        GoatAttackedtheLookOnTarget = false;
+        GoatAttackedTheLockOnTarget = false;
         GoatAttackAnimation = false;
 
     }

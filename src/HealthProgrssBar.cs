@@ -10,7 +10,7 @@ public class HealthProgrssBar : MonoBehaviour
 	{
         // Full width is 81 units. MaxHealth is set in HealthScript.Awake, which runs before Start
         // for objects in the loaded scene.
-        healthBarLength = WidhtOftheHealthBar;
+        healthBarLength = WidthOfTheHealthBar;
 	    maxHealth = HealthScript.MaxHealth;
         curHealth = HealthScript.MaxHealth;
 	}
@@ -34,7 +34,7 @@ public class HealthProgrssBar : MonoBehaviour
     public Texture lifeRemainingTexture;
     float difference = 1f;
     public Texture HealthFrameTexture;
-    float WidhtOftheHealthBar = 81f;
+    float WidthOfTheHealthBar = 81f;
 
     void OnGUI()
     {
@@ -44,7 +44,7 @@ public class HealthProgrssBar : MonoBehaviour
             // at (1, 52); Screen.width / Screen.width is integer 1.
             difference = Screen.width / 9f / 100f;
 
-            GUI.DrawTexture(new Rect(Screen.width / Screen.width * difference, 52 * difference, (WidhtOftheHealthBar + 150) * difference, 70 * difference), HealthFrameTexture);
+            GUI.DrawTexture(new Rect(Screen.width / Screen.width * difference, 52 * difference, (WidthOfTheHealthBar + 150) * difference, 70 * difference), HealthFrameTexture);
             GUI.DrawTexture(new Rect((90) * difference, (90) * difference, healthBarLength * difference * 1.69f, 14 * difference), lifeRemainingTexture);
         }
         else
@@ -62,7 +62,7 @@ public class HealthProgrssBar : MonoBehaviour
 
         // Float casts keep the ratio from truncating. For example, 3 of 5 hp gives 81 × 0.6 =
         // 48.6.
-        healthBarLength = WidhtOftheHealthBar * ((float)curHealth / (float)maxHealth);
+        healthBarLength = WidthOfTheHealthBar * ((float)curHealth / (float)maxHealth);
     }
 
 }

@@ -15,7 +15,7 @@ public class LevelTransformationScript : MonoBehaviour {
 		public GameObject ScoreForPause; 
 		public GameObject Loading;
 	public static bool RunAdd=true; 
-	GameObject TempGoat1; 
+	GameObject TempGoat; 
 	// Use this for initialization
 
 	void Awake()
@@ -34,7 +34,7 @@ public class LevelTransformationScript : MonoBehaviour {
 		
 		GoatCamera = GameObject.Find ("MultipurposeCameraRig");
 		
-		TempGoat1 = GameObject.Find ("TempGoat"); 
+		TempGoat = GameObject.Find ("TempGoat"); 
 	}
 	void Start () {
 		// A pause left Time.timeScale at 0; reloading "Level" would otherwise start frozen.
@@ -47,7 +47,7 @@ public class LevelTransformationScript : MonoBehaviour {
 				{
 			
 			
-					TempGoat1.SetActive(true);
+					TempGoat.SetActive(true);
 					MenuGUI.SetActive(true);
 					Vector3 TempGoatVector = new Vector3(254.08f ,0.9f, 253.37f);
 			
@@ -87,7 +87,7 @@ public class LevelTransformationScript : MonoBehaviour {
 				}
 				else
 				{
-					TempGoat1.SetActive(false); 
+					TempGoat.SetActive(false); 
 					// The static score is cleared only on entering play, so a score from the last
 					// run never carries over.
 					CoinCollection.HowMuchScore=0; 

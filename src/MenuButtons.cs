@@ -133,7 +133,7 @@ public class MenuButtons : MonoBehaviour {
 						{ 
 						Loading.SetActive(true);  
 						} 
-						ChaneOpacity(gameObject.GetComponent<GUITexture>()); 
+						ChangeOpacity(gameObject.GetComponent<GUITexture>()); 
 					 	Application.LoadLevel("Level"); 
  				} 
 		}
@@ -177,7 +177,7 @@ public class MenuButtons : MonoBehaviour {
 				{ 
 					Loading.SetActive(true);  
 				} 
-				ChaneOpacity(gameObject.GetComponent<GUITexture>()); 
+				ChangeOpacity(gameObject.GetComponent<GUITexture>()); 
 				// togglePause flips the current state; the forced timeScale below ensures the
 				// loaded level is unpaused whatever it was.
 				paused=togglePause();
@@ -197,7 +197,7 @@ public class MenuButtons : MonoBehaviour {
 				{ 
 					Loading.SetActive(true);  
 				} 
-				ChaneOpacity(gameObject.GetComponent<GUITexture>());
+				ChangeOpacity(gameObject.GetComponent<GUITexture>());
 					PlayerPrefs.SetInt("Menu",1);
 					Application.LoadLevel("SelectLevel");
 			} 
@@ -207,7 +207,7 @@ public class MenuButtons : MonoBehaviour {
 		{
 			if (Input.GetMouseButton(0)&&guiTexture.HitTest(Input.mousePosition))
 			{  
-				ChaneOpacity(gameObject.GetComponent<GUITexture>());
+				ChangeOpacity(gameObject.GetComponent<GUITexture>());
 				PlayerPrefs.SetInt("Menu",0);
 				Application.Quit(); 
 			} 
@@ -216,7 +216,7 @@ public class MenuButtons : MonoBehaviour {
 		{
 			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{  
-				ChaneOpacity(gameObject.GetComponent<GUITexture>());
+				ChangeOpacity(gameObject.GetComponent<GUITexture>());
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.goat.rampage");
 			} 
 		}
@@ -451,7 +451,7 @@ public class MenuButtons : MonoBehaviour {
 				{ 
 					Loading.SetActive(true);  
 				} 
-				ChaneOpacity(gameObject.GetComponent<GUITexture>());  
+				ChangeOpacity(gameObject.GetComponent<GUITexture>());  
 				PlayerPrefs.SetInt("Menu",0);
 				Application.LoadLevel("Loading");
 			} 
@@ -460,7 +460,7 @@ public class MenuButtons : MonoBehaviour {
 		{
 			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{   
-				ChaneOpacity(gameObject.GetComponent<GUITexture>()); 
+				ChangeOpacity(gameObject.GetComponent<GUITexture>()); 
 				paused=togglePause(); 
 				Application.LoadLevel("Menu1");
 			} 
@@ -469,7 +469,7 @@ public class MenuButtons : MonoBehaviour {
 		{
 			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{  
-					ChaneOpacity(gameObject.GetComponent<GUITexture>());  
+					ChangeOpacity(gameObject.GetComponent<GUITexture>());  
 					Application.LoadLevel("MenuSetting");
 			} 
 		}
@@ -477,7 +477,7 @@ public class MenuButtons : MonoBehaviour {
 		{
 			if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition))
 			{  
-					ChaneOpacity(gameObject.GetComponent<GUITexture>());  
+					ChangeOpacity(gameObject.GetComponent<GUITexture>());  
 					Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
 			} 
 		}
@@ -490,7 +490,7 @@ public class MenuButtons : MonoBehaviour {
 				{ 
 					Loading.SetActive(true);  
 				} 
-				ChaneOpacity(gameObject.GetComponent<GUITexture>());  
+				ChangeOpacity(gameObject.GetComponent<GUITexture>());  
 			
 				Application.LoadLevel("SelectLevel"); 
 				// The "Stage1" check starts its own if chain, so the later else-ifs are tested for
@@ -565,10 +565,10 @@ public class MenuButtons : MonoBehaviour {
 	/// Dims the pressed button to 20% alpha as press feedback; nothing here restores it, and a new
 	/// scene resets it.
 	/// </summary>
-	void ChaneOpacity(GUITexture Obj)
+	void ChangeOpacity(GUITexture button)
 	{
-				Color T_color=Obj.guiTexture.color; 
-				T_color.a=.2f;
-				Obj.guiTexture.color=T_color;   
+				Color color=button.guiTexture.color; 
+				color.a=.2f;
+				button.guiTexture.color=color;   
 	}
 }

@@ -92,7 +92,7 @@ public class ThidPersonExampleController : MonoBehaviour
 			
 
 										_characterController.Move (transform.forward * MovementSpeed * Time.deltaTime);
-								} else if (GoatAttack.GoatAttackedtheLookOnTarget) {
+								} else if (GoatAttack.GoatAttackedTheLockOnTarget) {
 										// movementDir is still zero here, so this call does not
 										// shift the goat.
 										_characterController.Move (movementDir * MovementSpeed * Time.deltaTime);

@@ -103,7 +103,7 @@ public class LevelTests : GameTest
         Assert.False(GoatAttack.GoatAttackAnimation);
         Do("hit Enemy1");
         Assert.Null(EnemyLockOn.NearestEnemy);
-        Assert.True(GoatAttack.GoatAttackedtheLookOnTarget);
+        Assert.True(GoatAttack.GoatAttackedTheLockOnTarget);
     }
 
     [Fact]
