@@ -20,7 +20,7 @@ public class CameraRotation : MonoBehaviour
 	{
 	
 		// 20 × speedMod 2 gives 40 degrees per second around world up.
-		transform.RotateAround (point, new Vector3 (0.0f, 1.0f, 0.0f), 20 * Time.deltaTime * speedMod);
+		transform.RotateAround (point, Vector3.up, 20 * Time.deltaTime * speedMod);
 		//rotate the camera around the target's vertical axis
 	}
 }

@@ -49,10 +49,8 @@ public class LevelTransformationScript : MonoBehaviour {
 			
 					TempGoat.SetActive(true);
 					MenuGUI.SetActive(true);
-					Vector3 TempGoatVector = new Vector3(254.08f ,0.9f, 253.37f);
-			
-					((Transform)Goat.transform).gameObject.SetActive(false); 
-			((Transform)GoatCamera.transform).gameObject.SetActive(false); 
+					Goat.transform.gameObject.SetActive(false); 
+			GoatCamera.transform.gameObject.SetActive(false); 
 			TempCamera.SetActive(true); 
 			// Writing 0 again keeps later scenes in menu mode until a play button sets it to 1.
 			PlayerPrefs.SetInt("Menu",0);
